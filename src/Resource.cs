@@ -1,0 +1,4 @@
+namespace Work_From_Home_Planner {
+	public partial class Resource {
+	}
+}
