@@ -440,7 +440,7 @@ namespace Work_From_Home_Planner
     [EdmEntityTypeAttribute(NamespaceName="Model", Name="Resource")]
     [Serializable()]
     [DataContractAttribute(IsReference=true)]
-    public class Resource : EntityObject
+    public partial class Resource : EntityObject
     {
         /// <summary>
         /// Create a new Resource object.
