@@ -1,3 +1,9 @@
+using System.Data.Metadata.Edm;
+using System.Data.Objects.DataClasses;
+
+[assembly: EdmSchemaAttribute()]
+[assembly: EdmRelationshipAttribute("Model", "FK_WorkbookItem_0", "Workbook", RelationshipMultiplicity.One, typeof(Work_From_Home_Planner.Workbook), "WorkbookItem", RelationshipMultiplicity.Many, typeof(Work_From_Home_Planner.WorkbookItem))]
+
 namespace Work_From_Home_Planner
 {
     using System;
