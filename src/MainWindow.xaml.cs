@@ -442,7 +442,7 @@ namespace Work_From_Home_Planner {
           var worksheetList = (sender as Control).Tag as ListBox;
           PopulateWorksheetItemsList(worksheetList);
         } else
-          newWorkbookItem.Workbook = null;
+          _dc.DeleteObject(newWorkbookItem);
       }
     }
 
