@@ -685,7 +685,12 @@ namespace Work_From_Home_Planner {
         bizPlanDoc.Blocks.Add(CreateParagraph("", 0));
         if (plan.SectionText != null) {
           var bizPlanStuffRange = new TextRange(bizPlanDoc.ContentEnd, bizPlanDoc.ContentEnd);
-          bizPlanStuffRange.Load(new MemoryStream(plan.SectionText), System.Windows.DataFormats.XamlPackage);
+          try {
+            bizPlanStuffRange.Load(new MemoryStream(plan.SectionText), System.Windows.DataFormats.XamlPackage);
+          }
+          catch (Exception) {
+            // A section that won't load is left out, as the editor shows it empty.
+          }
         }
       }
       PrintFlowDocument(bizPlanDoc);
@@ -716,7 +721,12 @@ namespace Work_From_Home_Planner {
       bizOpDoc.Blocks.Add(CreateParagraph("", 0));
       if (currentBizOp.Notes != null) {
         var bizOpStuffRange = new TextRange(bizOpDoc.ContentEnd, bizOpDoc.ContentEnd);
-        bizOpStuffRange.Load(new MemoryStream(currentBizOp.Notes), System.Windows.DataFormats.XamlPackage);
+        try {
+          bizOpStuffRange.Load(new MemoryStream(currentBizOp.Notes), System.Windows.DataFormats.XamlPackage);
+        }
+        catch (Exception) {
+          // Notes that won't load are left out, as the editor shows them empty.
+        }
       }
       PrintFlowDocument(bizOpDoc);
 
