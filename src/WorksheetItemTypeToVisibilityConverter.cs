@@ -11,7 +11,7 @@ namespace Work_From_Home_Planner
                             object parameter, System.Globalization.CultureInfo culture)
         {
             //Convert string to Visibility
-            string str = value.ToString();
+            string str = value?.ToString();
             Visibility retVis = Visibility.Visible;
 
             // Only the exact string "=" hides; any other text shows.
