@@ -59,7 +59,7 @@ namespace Work_From_Home_Planner
             {
                 // Offers each stored category once, sorted. The editable combo box still accepts
                 // new ones.
-                foreach (string category in _dc.Action.OrderBy(a => a.Category).Select(a => a.Category).Distinct().ToArray())
+                foreach (string category in _dc.Action.Select(a => a.Category).Distinct().OrderBy(c => c).ToArray())
                 {
                     CategoryComboBox.Items.Add(category);
                 }

@@ -79,7 +79,7 @@ namespace Work_From_Home_Planner {
 		private void OnLoaded(object sender, RoutedEventArgs e) {
 			if(CurrentResource != null) {
 				// Populate the category list from the Resource list
-				foreach (String resourceCategoryString in (from r in _dc.Resource orderby r.Category select r.Category).Distinct().ToArray()) {
+				foreach (String resourceCategoryString in (from r in _dc.Resource select r.Category).Distinct().OrderBy(c => c).ToArray()) {
 					CategoryComboBox.Items.Add(resourceCategoryString);
 				}
 
