@@ -31,7 +31,9 @@ namespace Work_From_Home_Planner {
 		}
 		
 		private void OnCategorySelectionChanged(object sender, SelectionChangedEventArgs e) {
-			CheckOKButtonState();
+			// The combo's Text still holds the previous choice while SelectionChanged runs, so the
+			// check waits until the combo has updated it.
+			Dispatcher.BeginInvoke(new System.Action(CheckOKButtonState));
 		}
 
 		private void OnCategoryLostFocus(object sender, RoutedEventArgs e) {

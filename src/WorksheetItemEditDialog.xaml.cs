@@ -39,8 +39,12 @@ namespace Work_From_Home_Planner {
 		}
 		
 		private void OnCategorySelectionChanged(object sender, SelectionChangedEventArgs e) {
-			CheckOKButtonState();
-			PopulateApplyToCategoryCombo();
+			// The combo's Text still holds the previous choice while SelectionChanged runs, so both
+			// wait until the combo has updated it.
+			Dispatcher.BeginInvoke(new System.Action(() => {
+				CheckOKButtonState();
+				PopulateApplyToCategoryCombo();
+			}));
 		}
 
 		private void OnCategoryLostFocus(object sender, RoutedEventArgs e) {
