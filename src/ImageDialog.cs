@@ -128,8 +128,8 @@ namespace Work_From_Home_Planner
                 System.Drawing.Bitmap bitmap = (System.Drawing.Bitmap) WinForms.Clipboard.GetImage();
                 if (bitmap != null)
                 {
-                    // GetHbitmap creates a GDI bitmap handle. The finally block releases it even
-                    // if the conversion throws.
+                    // GetHbitmap creates a GDI bitmap handle. The finally block releases it and the
+                    // clipboard bitmap even if the conversion throws.
                     IntPtr hBitmap = bitmap.GetHbitmap();
                     try
                     {
@@ -138,6 +138,7 @@ namespace Work_From_Home_Planner
                     finally
                     {
                         DeleteObject(hBitmap);
+                        bitmap.Dispose();
                     }
                 }
             }
