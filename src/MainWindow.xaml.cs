@@ -17,8 +17,6 @@ using System.Windows.Data;
 using System.Net;
 using System.Text;
 
-using action = Work_From_Home_Planner.Action;
-
 namespace Work_From_Home_Planner {
 
   /// <summary>
@@ -370,7 +368,7 @@ namespace Work_From_Home_Planner {
     }
 
     private void OnAddActionClick(object sender, RoutedEventArgs e) {
-      var newAction = new action { ActionID = Guid.NewGuid(), ActionName = "", Category = "" };
+      var newAction = new Action { ActionID = Guid.NewGuid(), ActionName = "", Category = "" };
       var editActionDialog = new ActionEditDialog(_dc) { CurrentAction = newAction, Owner = this };
       var result = editActionDialog.ShowDialog();
       if (result != null && result.Value) {
@@ -381,9 +379,9 @@ namespace Work_From_Home_Planner {
     }
 
     private void OnActionClick(object sender, RoutedEventArgs e) {
-      var action = (sender as Button).Tag as action;
+      var action = (sender as Button).Tag as Action;
       if (action != null) {
-        var editAction = new action { ActionID = action.ActionID, Category = action.Category, ActionName = action.ActionName };
+        var editAction = new Action { ActionID = action.ActionID, Category = action.Category, ActionName = action.ActionName };
         var editActionDialog = new ActionEditDialog(_dc) { CurrentAction = editAction, Owner = this };
         var result = editActionDialog.ShowDialog();
         if (result != null && result.Value) {
@@ -396,7 +394,7 @@ namespace Work_From_Home_Planner {
     }
 
     private void OnActionCompleteClick(object sender, RoutedEventArgs e) {
-      var action = (sender as Button).Tag as action;
+      var action = (sender as Button).Tag as Action;
       if (action != null) {
         _dc.DeleteObject(action);
         _dc.SaveChanges();
