@@ -17,7 +17,7 @@ namespace Work_From_Home_Planner {
 				// colour of the generated icon, and null gives a gray icon.
 				if ((result != null) && (result.Length > 1)) {
 					// Create the returned image based on the bit bytes
-					MemoryStream stream = new MemoryStream((byte[])value);
+					MemoryStream stream = new MemoryStream(result);
 					System.Windows.Media.Imaging.PngBitmapDecoder decoder = new System.Windows.Media.Imaging.PngBitmapDecoder(stream, System.Windows.Media.Imaging.BitmapCreateOptions.PreservePixelFormat, System.Windows.Media.Imaging.BitmapCacheOption.Default);
 					returnValue = decoder.Frames[0];
 				}
